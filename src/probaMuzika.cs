@@ -1,0 +1,17 @@
+using UnityEngine;
+
+
+public class probaMuzika: MonoBehaviour{
+
+	private AudioClip NewMusic;
+	GameObject go;
+	
+	/// <summary>
+	/// Switches the clip on the object named Game Music and restarts playback.
+	/// </summary>
+	void Awake(){
+		go = GameObject.Find ("Game Music");
+		go.audio.clip = NewMusic;
+		go.audio.Play ();
+			}
+		}
