@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class probaMuzika: MonoBehaviour{
 
-	private AudioClip NewMusic;
+	public AudioClip NewMusic;
 	GameObject go;
 	
 	/// <summary>
