@@ -15,9 +15,9 @@ public class Path : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D target) {
 		animator.SetInteger ("AnimState", 1);
 		// The animation state is set on every entry, but the sound plays only once per object.
-		if ((!this.played)) {
-			this.audio.Play();
-			this.played = true;
+		if (!played) {
+			audio.Play();
+			played = true;
 		}
 	}
 	}
