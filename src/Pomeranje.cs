@@ -13,7 +13,7 @@ public class Pomeranje : MonoBehaviour
 	{
 		Vector3 temp = new Vector3 (Input.GetAxis ("Horizontal"), Input.GetAxis ("Vertical"), 0);
 		// Scaling by deltaTime moves one unit per second at full axis input, at any frame rate.
-		transform.position = transform.position + temp * speed * (Time.deltaTime);
+		transform.position = transform.position + temp * speed * Time.deltaTime;
 
 	}
 }
