@@ -368,7 +368,6 @@ public class Explode : MonoBehaviour {
 		}
 
 		// Reloading by build index restarts the same scene with the updated count.
-		int currentLevel = Application.loadedLevel;
-		Application.LoadLevel(currentLevel);
+		Application.LoadLevel(Application.loadedLevel);
 	}
 }
