@@ -4,7 +4,7 @@ public class ResetButtonScript : MonoBehaviour {
 
 
 	/// <summary>
-	/// Clears all sixteen high scores and unlock flags together. Scores are stored as 0 rather than
+	/// Clears all sixteen high scores and Perfect flags together. Scores are stored as 0 rather than
 	/// deleted. The Explode flags are set only in memory here.
 	/// </summary>
 	public void KliknutoReset()
